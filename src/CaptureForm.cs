@@ -190,8 +190,8 @@ namespace EasyComicTool
             // 保存先フォルダのパスを取得
             if (AppSettings.iCaptureMode == 0)
             {
-                this.dir = AppSettings.curdir + "\\キャプチャー画像\\" + s_Year + s_Month + s_Day + "_"
-                           + s_Hour + s_Minute + s_Second + "\\";
+                this.dir = Path.Combine(AppSettings.curdir, "キャプチャー画像", s_Year + s_Month + s_Day + "_"
+                           + s_Hour + s_Minute + s_Second) + Path.DirectorySeparatorChar;
                 // コミック
                 this.timer.Interval = AppSettings.ctime;
 
@@ -203,7 +203,7 @@ namespace EasyComicTool
             else
             {
                 // 動画用
-                this.dir = AppSettings.curdir + "\\temp\\";
+                this.dir = Path.Combine(AppSettings.curdir, "temp") + Path.DirectorySeparatorChar;
                 // The temp folder is not created here and must already exist. The counter restarts
                 // at 0 on every start, so a new run overwrites the earlier frames there.
                 this.timer.Interval = AppSettings.ctime2;

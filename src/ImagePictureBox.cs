@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.IO;
 
 namespace EasyComicTool
 {
@@ -225,8 +226,8 @@ namespace EasyComicTool
 			{
 				//iImageModeが1
 				draw_image(e.X - point.X + iix, e.Y - point.Y + iiy, this.dZoom);
-				iix0 =  e.X - point.X;
-				iiy0 =  e.Y - point.Y;
+				iix0 =  e.X - point.X + iix;
+				iiy0 =  e.Y - point.Y + iiy;
 			}
 
 			if (iSizeMode == 1){
@@ -456,15 +457,15 @@ namespace EasyComicTool
 				switch(AppSettings.iImageMode)
 				{
 					case 0:
-						fnamebase = AppSettings.namedir + "\\" + fdate + ".png";
+						fnamebase = Path.Combine(AppSettings.namedir, fdate + ".png");
 						imgBase.Save(fnamebase,  System.Drawing.Imaging.ImageFormat.Png);
 						break;
 					case 1:
-						fnamebase = AppSettings.namedir + "\\" + fdate + ".jpg";
+						fnamebase = Path.Combine(AppSettings.namedir, fdate + ".jpg");
 						imgBase.Save(fnamebase,  System.Drawing.Imaging.ImageFormat.Jpeg);
 						break;
 					default:
-						fnamebase = AppSettings.namedir + "\\" + fdate + ".png";
+						fnamebase = Path.Combine(AppSettings.namedir, fdate + ".png");
 						imgBase.Save(fnamebase,  System.Drawing.Imaging.ImageFormat.Png);
 						break;
 				}

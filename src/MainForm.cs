@@ -41,7 +41,7 @@ namespace EasyComicTool
             // instead.
             if (AppSettings.curdir.IndexOf("Program Files") != -1)
             {
-                AppSettings.curdir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ComicToolMaker\\EasyComicTool";
+                AppSettings.curdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ComicToolMaker", "EasyComicTool");
             }
 
             // InitForm runs only when the data folder is missing. It runs before the settings path
@@ -52,7 +52,7 @@ namespace EasyComicTool
                 initform.ShowDialog();
             }
 
-            fname = AppSettings.curdir + "\\data\\EasyComicTool.dat";
+            fname = Path.Combine(AppSettings.curdir, "data", "EasyComicTool.dat");
             loadString();
             // PosFunc must follow loadString, because it applies the iX/iY/iWidth/iHeight values
             // that loadString fills.
@@ -69,7 +69,7 @@ namespace EasyComicTool
             String mo = month.ToString("00");
             String d = day.ToString("00");
 
-            AppSettings.namedir = AppSettings.curdir + "\\ネーム画像\\" + y2 + mo + d;
+            AppSettings.namedir = Path.Combine(AppSettings.curdir, "ネーム画像", y2 + mo + d);
 
         }
 
@@ -96,12 +96,12 @@ namespace EasyComicTool
 			SaveForm saveform = new SaveForm();
             DialogResult result = saveform.ShowDialog();
 
-            // Moves focus off any placed box before the capture. The one-second pause then gives
-            // the screen time to redraw after the dialog closes, since CopyFromScreen copies
-            // whatever is on screen.
+            // Moves focus off any placed box before the capture. The one-second pause, then the
+            // queued paints, let the window redraw after the dialog closes, since CopyFromScreen
+            // copies whatever is on screen.
             menuStrip1.Focus();
 
-            System.Threading.Thread.Sleep(1000);
+            System.Threading.Thread.Sleep(1000); Application.DoEvents();
 
             if (result != DialogResult.Cancel)
             {
@@ -132,12 +132,12 @@ namespace EasyComicTool
                     switch (AppSettings.iImageMode)
                     {
                         case 0:
-                            String fname = AppSettings.curdir + "\\コミック画像\\" + AppSettings.strSaveName + ".png";
+                            String fname = Path.Combine(AppSettings.curdir, "コミック画像", AppSettings.strSaveName + ".png");
                             img.Save(fname, System.Drawing.Imaging.ImageFormat.Png);
 
                             break;
                         case 1:
-                            String fname2 = AppSettings.curdir + "\\コミック画像\\" + AppSettings.strSaveName + ".jpg";
+                            String fname2 = Path.Combine(AppSettings.curdir, "コミック画像", AppSettings.strSaveName + ".jpg");
                             img.Save(fname2, System.Drawing.Imaging.ImageFormat.Jpeg);
                             break;
                     }
@@ -171,7 +171,7 @@ namespace EasyComicTool
 
             menuStrip1.Focus();
 
-            System.Threading.Thread.Sleep(1000);
+            System.Threading.Thread.Sleep(1000); Application.DoEvents();
 
             if (result != DialogResult.Cancel)
             {
@@ -195,12 +195,12 @@ namespace EasyComicTool
                     switch (AppSettings.iImageMode)
                     {
                         case 0:
-                            String fname = AppSettings.curdir + "\\コミック画像\\" + AppSettings.strSaveName + ".png";
+                            String fname = Path.Combine(AppSettings.curdir, "コミック画像", AppSettings.strSaveName + ".png");
                             img.Save(fname, System.Drawing.Imaging.ImageFormat.Png);
 
                             break;
                         case 1:
-                            String fname2 = AppSettings.curdir + "\\コミック画像\\" + AppSettings.strSaveName + ".jpg";
+                            String fname2 = Path.Combine(AppSettings.curdir, "コミック画像", AppSettings.strSaveName + ".jpg");
                             img.Save(fname2, System.Drawing.Imaging.ImageFormat.Jpeg);
                             break;
                     }
@@ -912,7 +912,7 @@ namespace EasyComicTool
             {
                 // Before frames are overwritten, the PNGs in undo are deleted and temp is copied
                 // into undo.
-                String tempdir = AppSettings.curdir + "\\temp"; String undodir = AppSettings.curdir + "\\undo";
+                String tempdir = Path.Combine(AppSettings.curdir, "temp"); String undodir = Path.Combine(AppSettings.curdir, "undo");
                 DeleteDirectory(undodir);
                 CopyDirectory(tempdir, undodir);
 
@@ -1004,10 +1004,10 @@ namespace EasyComicTool
             if (AppSettings.iastart <= AppSettings.iaend)
             {
                 String retu = AppSettings.iastart.ToString("000000");
-                String tempdir = AppSettings.curdir + "\\temp";
-                String fname = tempdir + "\\" + retu + ".png";
+                String tempdir = Path.Combine(AppSettings.curdir, "temp");
+                String fname = Path.Combine(tempdir, retu + ".png");
 
-                AppSettings.pParent.changeFile(fname);
+                AppSettings.pParent.changeFile(fname); Application.DoEvents();
 
                 Rectangle clientArea = AppSettings.pParent.ClientRectangle;
 

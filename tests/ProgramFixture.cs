@@ -1,0 +1,85 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace EasyComicTool.Tests
+{
+    /// <summary>One running program, shared by the tests of the "program" collection.</summary>
+    public class ProgramFixture : IDisposable
+    {
+        public ProgramHost Program = ProgramHost.Start(ProgramHost.NewFolder());
+
+        public void Dispose()
+        {
+            Program.Dispose();
+        }
+    }
+
+    [CollectionDefinition("program")]
+    public class ProgramCollection : ICollectionFixture<ProgramFixture>
+    {
+    }
+
+    /// <summary>Steps that the tests take inside the program, as a user would.</summary>
+    public static class Steps
+    {
+        /// <summary>An image file of one colour (a smaller square of a second colour at its top left).</summary>
+        public static string Image(string name, int width, int height, Color color, Color mark)
+        {
+            string fname = Path.Combine(Path.GetTempPath(), "EasyComicTool.Tests", name + ".png");
+            using (Bitmap img = new Bitmap(width, height))
+            using (Graphics g = Graphics.FromImage(img))
+            {
+                g.Clear(color);
+                g.FillRectangle(new SolidBrush(mark), 0, 0, width / 4, height / 4);
+                img.Save(fname, ImageFormat.Png);
+            }
+            return fname;
+        }
+
+        /// <summary>コマ: a new panel from the menu, moved to (x, y) and selected by a click.</summary>
+        public static ImagePictureBox Panel(int x, int y)
+        {
+            ProgramHost.Click("menuBox");
+            ImagePictureBox box = (ImagePictureBox)AppSettings.mainForm.Controls[0];
+            box.Location = new Point(x, y);
+            Press(box, 100, 100, false);
+            Release(box, 100, 100);
+            return box;
+        }
+
+        public static void Drop(Control target, string fname)
+        {
+            DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new string[] { fname }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+            ProgramHost.Call(target, "OnDragEnter", e);
+        }
+
+        /// <summary>A mouse press; ctrl holds the Ctrl key down (in the toolkit's key state) until the release.</summary>
+        public static void Press(Control target, int x, int y, bool ctrl)
+        {
+            Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            object keyboard = x11.GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            ProgramHost.Field<byte[]>(keyboard, "key_state_table")[17] = (byte)(ctrl ? 0x80 : 0);
+            ProgramHost.Call(target, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        public static void Move(Control target, int x, int y)
+        {
+            ProgramHost.Call(target, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x, y, 0));
+        }
+
+        public static void Release(Control target, int x, int y)
+        {
+            ProgramHost.Call(target, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        public static void Key(Control target, Keys key)
+        {
+            ProgramHost.Call(target, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(key));
+        }
+    }
+}

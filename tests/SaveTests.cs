@@ -1,0 +1,56 @@
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace EasyComicTool.Tests
+{
+    [Collection("program")]
+    public class SaveTests
+    {
+        readonly ProgramHost program;
+
+        public SaveTests(ProgramFixture fixture)
+        {
+            program = fixture.Program;
+        }
+
+        [Fact]
+        public void PageAndPanelSaveWriteWhatTheWindowShows()
+        {
+            program.Run(() =>
+            {
+                ImagePictureBox box = Steps.Panel(300, 60);
+                Steps.Drop(box, Steps.Image("save", 100, 100, Color.Blue, Color.Red));
+                AppSettings.iImageMode = 0;
+
+                ProgramHost.Answer<SaveForm>(f =>
+                {
+                    ProgramHost.Field<TextBox>(f, "txtName").Text = "page";
+                    ProgramHost.Field<Button>(f, "cmdOK").PerformClick();
+                });
+                ProgramHost.Click("menuComicSave");
+                ProgramHost.Answer<SaveForm>(f =>
+                {
+                    ProgramHost.Field<TextBox>(f, "txtName").Text = "panel";
+                    ProgramHost.Field<Button>(f, "cmdOK").PerformClick();
+                });
+                ProgramHost.Click("menuKomaSave");
+
+                string dir = Path.Combine(AppSettings.curdir, "コミック画像");
+                int menu = ProgramHost.Field<MenuStrip>(AppSettings.mainForm, "menuStrip1").Height;
+                using (Bitmap page = new Bitmap(Path.Combine(dir, "page.png")))
+                using (Bitmap panel = new Bitmap(Path.Combine(dir, "panel.png")))
+                {
+                    Assert.Equal(AppSettings.mainForm.ClientSize.Width, page.Width);
+                    Assert.Equal(AppSettings.mainForm.ClientSize.Height - menu, page.Height);
+                    Assert.Equal(Color.Red.ToArgb(), page.GetPixel(300 + 20, 60 - menu + 20).ToArgb());
+                    Assert.Equal(Color.Blue.ToArgb(), page.GetPixel(300 + 150, 60 - menu + 150).ToArgb());
+                    Assert.Equal(box.ClientSize, panel.Size);
+                    Assert.Equal(Color.Red.ToArgb(), panel.GetPixel(20, 20).ToArgb());
+                    Assert.Equal(Color.Blue.ToArgb(), panel.GetPixel(150, 150).ToArgb());
+                }
+            });
+        }
+    }
+}
