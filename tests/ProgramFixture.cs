@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -61,9 +62,7 @@ namespace EasyComicTool.Tests
         /// <summary>A mouse press; ctrl holds the Ctrl key down (in the toolkit's key state) until the release.</summary>
         public static void Press(Control target, int x, int y, bool ctrl)
         {
-            Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
-            object keyboard = x11.GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            ProgramHost.Field<byte[]>(keyboard, "key_state_table")[17] = (byte)(ctrl ? 0x80 : 0);
+            SetCtrl(ctrl);
             ProgramHost.Call(target, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
@@ -74,7 +73,37 @@ namespace EasyComicTool.Tests
 
         public static void Release(Control target, int x, int y)
         {
+            SetCtrl(false);
             ProgramHost.Call(target, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        static void SetCtrl(bool down)
+        {
+            Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            object keyboard = x11.GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            ProgramHost.Field<byte[]>(keyboard, "key_state_table")[17] = (byte)(down ? 0x80 : 0);
+        }
+
+        /// <summary>Sets a paint program (a script) that writes each file it is opened with into the returned log.</summary>
+        public static string PaintProgram()
+        {
+            string script = Path.Combine(Path.GetTempPath(), "EasyComicTool.Tests", "paint.sh");
+            string log = script + ".log";
+            File.Delete(log);
+            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> \"" + log + "\"\n");
+            Process.Start("chmod", "+x " + script).WaitForExit();
+            AppSettings.strPaint = script;
+            return log;
+        }
+
+        /// <summary>The lines of a file that another process writes, once there are n of them.</summary>
+        public static string[] Lines(string fname, int n)
+        {
+            for (int i = 0; i < 100 && (!File.Exists(fname) || File.ReadAllLines(fname).Length < n); i++)
+            {
+                ProgramHost.Pump(50);
+            }
+            return File.ReadAllLines(fname);
         }
 
         public static void Key(Control target, Keys key)
