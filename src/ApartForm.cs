@@ -46,10 +46,12 @@ namespace EasyComicTool
             int count;
             using (Image gif = Image.FromFile(txtFile.Text))
             {
-                count = gif.GetFrameCount(FrameDimension.Time);
+                // アニメーションのフレームは Time、ループ指定の無いGIFでは Page として読まれることがある
+                FrameDimension frames = new FrameDimension(gif.FrameDimensionsList[0]);
+                count = gif.GetFrameCount(frames);
                 for (int i = 0; i < count; i++)
                 {
-                    gif.SelectActiveFrame(FrameDimension.Time, i);
+                    gif.SelectActiveFrame(frames, i);
                     using (Bitmap img = new Bitmap(gif))
                     {
                         img.Save(Path.Combine(tempdir, i.ToString("000000") + ".png"), ImageFormat.Png);
