@@ -660,7 +660,7 @@ namespace EasyComicTool
                 AppSettings.wakuMode = 1;
                 AppSettings.ctime2 = 100;
 
-                saveString();
+                PosFunc(); saveString();
 
             }
 

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -49,6 +50,39 @@ namespace EasyComicTool.Tests
                     Assert.Equal(box.ClientSize, panel.Size);
                     Assert.Equal(Color.Red.ToArgb(), panel.GetPixel(20, 20).ToArgb());
                     Assert.Equal(Color.Blue.ToArgb(), panel.GetPixel(150, 150).ToArgb());
+                }
+            });
+        }
+
+        [Fact]
+        public void SaveRefusesAnEmptyNameCancelSavesNothingAndJpegModeWritesJpg()
+        {
+            program.Run(() =>
+            {
+                string dir = Path.Combine(AppSettings.curdir, "コミック画像");
+                AppSettings.iImageMode = 1;
+                ProgramHost.Answer<SaveForm>(f =>
+                {
+                    ProgramHost.AnswerMessages(1);
+                    ProgramHost.Field<Button>(f, "cmdOK").PerformClick();
+                    Assert.True(f.Visible);
+                    ProgramHost.Field<TextBox>(f, "txtName").Text = "cancelled";
+                    ProgramHost.Field<Button>(f, "cmdCancel").PerformClick();
+                });
+                ProgramHost.Click("menuComicSave");
+                Assert.Equal(new[] { "ファイル名を入力してください" }, ProgramHost.Messages);
+                Assert.Empty(Directory.GetFiles(dir, "cancelled.*"));
+
+                ProgramHost.Answer<SaveForm>(f =>
+                {
+                    ProgramHost.Field<TextBox>(f, "txtName").Text = "jpeg";
+                    ProgramHost.Field<Button>(f, "cmdOK").PerformClick();
+                });
+                ProgramHost.Click("menuComicSave");
+                AppSettings.iImageMode = 0;
+                using (Image img = Image.FromFile(Path.Combine(dir, "jpeg.jpg")))
+                {
+                    Assert.Equal(ImageFormat.Jpeg.Guid, img.RawFormat.Guid);
                 }
             });
         }
