@@ -53,14 +53,10 @@ namespace EasyComicTool.Tests
                 ProgramHost.Pump(300);
                 Assert.Equal(new Size(40, 60), balloon.Image.Size);
 
-                Steps.Press(balloon, 40, 60, false);
-                Steps.Move(balloon, 50, 70);
-                Steps.Release(balloon, 50, 70);
+                Steps.Drag(balloon, 40, 60, 50, 70, false);
                 Assert.Equal(new Point(10, 10), balloon.Location);
                 Assert.Same(balloon, AppSettings.pFukidasi);
-                Steps.Press(balloon, 75, 60, false);
-                Steps.Move(balloon, 85, 60);
-                Steps.Release(balloon, 85, 60);
+                Steps.Drag(balloon, 75, 60, 85, 60, false);
                 Assert.Equal(90, balloon.Width);
 
                 Steps.Key(balloon, Keys.Q);

@@ -58,12 +58,8 @@ namespace EasyComicTool.Tests
                 ImagePictureBox box = Steps.Panel(20, 40);
                 Steps.Drop(box, Steps.Image("pan", 100, 100, Color.Blue, Color.Blue));
 
-                Steps.Press(box, 100, 100, true);
-                Steps.Move(box, 130, 100);
-                Steps.Release(box, 130, 100);
-                Steps.Press(box, 100, 100, true);
-                Steps.Move(box, 120, 100);
-                Steps.Release(box, 120, 100);
+                Steps.Drag(box, 100, 100, 130, 100, true);
+                Steps.Drag(box, 100, 100, 120, 100, true);
                 Assert.False(Drawn(box, 45, 10));
                 Assert.True(Drawn(box, 55, 10));
 
@@ -81,18 +77,12 @@ namespace EasyComicTool.Tests
                 AppSettings.KeyWidth = 200;
                 AppSettings.KeyHeight = 200;
                 ImagePictureBox box = Steps.Panel(20, 40);
-                Steps.Press(box, 100, 100, false);
-                Steps.Move(box, 110, 105);
-                Steps.Release(box, 110, 105);
+                Steps.Drag(box, 100, 100, 110, 105, false);
                 Assert.Equal(new Point(30, 45), box.Location);
 
-                Steps.Press(box, 195, 100, false);
-                Steps.Move(box, 215, 100);
-                Steps.Release(box, 215, 100);
+                Steps.Drag(box, 195, 100, 215, 100, false);
                 Assert.Equal(220, box.Width);
-                Steps.Press(box, 5, 100, false);
-                Steps.Move(box, -5, 100);
-                Steps.Release(box, -5, 100);
+                Steps.Drag(box, 5, 100, -5, 100, false);
                 Assert.Equal(20, box.Left);
                 Assert.Equal(230, box.Width);
 
@@ -101,16 +91,12 @@ namespace EasyComicTool.Tests
                 Steps.Key(box, Keys.R);
                 Assert.Equal(new Size(60, 90), box.Size);
                 Assert.Equal(BorderStyle.None, box.BorderStyle);
-                Steps.Press(box, 55, 50, false);
-                Steps.Move(box, 75, 50);
-                Steps.Release(box, 75, 50);
+                Steps.Drag(box, 55, 50, 75, 50, false);
                 Assert.Equal(60, box.Width);
 
                 // F frees it again.
                 Steps.Key(box, Keys.F);
-                Steps.Press(box, 55, 50, false);
-                Steps.Move(box, 75, 50);
-                Steps.Release(box, 75, 50);
+                Steps.Drag(box, 55, 50, 75, 50, false);
                 Assert.Equal(80, box.Width);
             });
         }

@@ -53,6 +53,14 @@ namespace EasyComicTool.Tests
             return box;
         }
 
+        /// <summary>A mouse drag from (x0, y0) to (x1, y1), in the target's own coordinates.</summary>
+        public static void Drag(Control target, int x0, int y0, int x1, int y1, bool ctrl)
+        {
+            Press(target, x0, y0, ctrl);
+            Move(target, x1, y1);
+            Release(target, x1, y1);
+        }
+
         public static void Drop(Control target, string fname)
         {
             DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new string[] { fname }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
