@@ -185,7 +185,7 @@ namespace EasyComicTool
 
                 Point pf = AppSettings.pParent.PointToScreen(new Point(0, 0));
                 Point pt = new Point(0, 0);
-                Size cs = ClientSize;
+                Size cs = clientArea.Size;
                 g.CopyFromScreen(pf, pt, cs, CopyPixelOperation.SourceCopy);
 
 
@@ -1016,7 +1016,7 @@ namespace EasyComicTool
 
                 Point pf = AppSettings.pParent.PointToScreen(new Point(0, 0));
                 Point pt = new Point(0, 0);
-                Size cs = ClientSize;
+                Size cs = clientArea.Size;
                 g.CopyFromScreen(pf, pt, cs, CopyPixelOperation.SourceCopy);
                 img.Save(fname, System.Drawing.Imaging.ImageFormat.Png);
 

@@ -189,7 +189,10 @@ namespace EasyComicTool.Tests
             program.Run(() =>
             {
                 Frames(4);
-                ImagePictureBox panel = Steps.Panel(20, 40);
+                // A wide window with the panel at its right, as in the panel-save test.
+                Rectangle place = AppSettings.mainForm.Bounds;
+                AppSettings.mainForm.Bounds = new Rectangle(10, 10, 1200, 850);
+                ImagePictureBox panel = Steps.Panel(300, 200);
                 ProgramHost.AnswerMessages(1);
                 ProgramHost.Click("menuConvert");
                 Assert.Equal(new[] { "コマが「GIFアニメ用」になっていません" }, ProgramHost.Messages);
@@ -230,6 +233,7 @@ namespace EasyComicTool.Tests
                     Assert.Equal(colors[i].ToArgb(), Pixel(Frame(i), 10, 10).ToArgb());
                     Assert.Equal(stamped ? Color.White.ToArgb() : colors[i].ToArgb(), Pixel(Frame(i), 40, 25).ToArgb());
                 }
+                AppSettings.mainForm.Bounds = place;
             });
         }
 

@@ -21,7 +21,11 @@ namespace EasyComicTool.Tests
         {
             program.Run(() =>
             {
-                ImagePictureBox box = Steps.Panel(300, 60);
+                // A wide window with the panel at its right: copying more than the panel from the
+                // panel's corner would reach past the 1280-pixel screen.
+                Rectangle place = AppSettings.mainForm.Bounds;
+                AppSettings.mainForm.Bounds = new Rectangle(10, 10, 1200, 850);
+                ImagePictureBox box = Steps.Panel(300, 200);
                 Steps.Drop(box, Steps.Image("save", 100, 100, Color.Blue, Color.Red));
                 AppSettings.iImageMode = 0;
 
@@ -45,12 +49,13 @@ namespace EasyComicTool.Tests
                 {
                     Assert.Equal(AppSettings.mainForm.ClientSize.Width, page.Width);
                     Assert.Equal(AppSettings.mainForm.ClientSize.Height - menu, page.Height);
-                    Assert.Equal(Color.Red.ToArgb(), page.GetPixel(300 + 20, 60 - menu + 20).ToArgb());
-                    Assert.Equal(Color.Blue.ToArgb(), page.GetPixel(300 + 150, 60 - menu + 150).ToArgb());
+                    Assert.Equal(Color.Red.ToArgb(), page.GetPixel(300 + 20, 200 - menu + 20).ToArgb());
+                    Assert.Equal(Color.Blue.ToArgb(), page.GetPixel(300 + 150, 200 - menu + 150).ToArgb());
                     Assert.Equal(box.ClientSize, panel.Size);
                     Assert.Equal(Color.Red.ToArgb(), panel.GetPixel(20, 20).ToArgb());
                     Assert.Equal(Color.Blue.ToArgb(), panel.GetPixel(150, 150).ToArgb());
                 }
+                AppSettings.mainForm.Bounds = place;
             });
         }
 
