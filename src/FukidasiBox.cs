@@ -26,12 +26,12 @@ namespace EasyComicTool {
         private void FukidasiBox_GotFocus(System.Object sender, EventArgs e) {
             bFocus = true;
             this.Invalidate();
-            FukidasiBox_Paint(this, new PaintEventArgs(this.CreateGraphics(), this.Bounds));
+            using (Graphics g = this.CreateGraphics()) FukidasiBox_Paint(this, new PaintEventArgs(g, this.ClientRectangle));
         }
         private void FukidasiBox_LostFocus(System.Object sender, EventArgs e) {
             bFocus = false;
             this.Invalidate();
-            FukidasiBox_Paint(this, new PaintEventArgs(this.CreateGraphics(), this.Bounds));
+            using (Graphics g = this.CreateGraphics()) FukidasiBox_Paint(this, new PaintEventArgs(g, this.ClientRectangle));
         }
         private void FukidasiBox_Paint(System.Object sender, System.Windows.Forms.PaintEventArgs e) {
             if ((AppSettings.wakuMode == 1)) {
@@ -47,6 +47,7 @@ namespace EasyComicTool {
                         Pen pen = new Pen(Color.Black, 1);
                         pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                         g.DrawRectangle(pen, rect);
+                        pen.Dispose();
                     }
                 }
             }
@@ -80,18 +81,18 @@ namespace EasyComicTool {
                 }
             }
             // A press within 15 px of the left or top edge also starts a resize. This check runs
-            // second, so on a box 30 px or smaller it overrides the right or bottom mode with 2.
+            // second, so on a box narrower than 30 px it overrides the right or bottom mode with 2.
             if (((e.X 
                         <= (this.ClientRectangle.Location.X + 15))
                         || (e.Y 
                         <= (this.ClientRectangle.Location.Y + 15)))) {
                 iSizeMode = 1;
                 if ((e.X 
-                            < (this.ClientRectangle.Location.X + 15))) {
+                            <= (this.ClientRectangle.Location.X + 15))) {
                     iWidthMode = 2;
                 }
                 if ((e.Y 
-                            < (this.ClientRectangle.Location.Y + 15))) {
+                            <= (this.ClientRectangle.Location.Y + 15))) {
                     iHeightMode = 2;
                 }
             }
@@ -129,10 +130,11 @@ namespace EasyComicTool {
                     this.Height = (this.Height 
                                 + (Int32)((point.Y - e.Y)));
                 }
-                // The anchor is moved only while resizing. For the right or bottom edge the grab
-                // point travels with the edge, so each move adds just the new offset.
-                point.X = e.X;
-                point.Y = e.Y;
+                // For the right or bottom edge the grab point travels with the edge, so the anchor
+                // moves and each move adds just the new offset. A left or top edge moves the box
+                // with the cursor, as a plain move does, so that anchor stays.
+                if (iWidthMode != 2) point.X = e.X;
+                if (iHeightMode != 2) point.Y = e.Y;
             }
             else {
                 if (this.isDraggable == true) {
@@ -146,7 +148,7 @@ namespace EasyComicTool {
                 if (((iWidthMode == 1)
                             || (iHeightMode == 1))) {
                     this.Invalidate();
-                    FukidasiBox_Paint(this, new PaintEventArgs(this.CreateGraphics(), this.Bounds));
+                    using (Graphics g = this.CreateGraphics()) FukidasiBox_Paint(this, new PaintEventArgs(g, this.ClientRectangle));
                 }
             }
         }
@@ -154,7 +156,7 @@ namespace EasyComicTool {
             this.isDraggable = false;
             if ((iSizeMode == 1)) {
                 this.Invalidate();
-                FukidasiBox_Paint(this, new PaintEventArgs(this.CreateGraphics(), this.Bounds));
+                using (Graphics g = this.CreateGraphics()) FukidasiBox_Paint(this, new PaintEventArgs(g, this.ClientRectangle));
             }
         }
         private void FukidasiBox_DragEnter(object sender, System.Windows.Forms.DragEventArgs e) {
@@ -185,6 +187,7 @@ namespace EasyComicTool {
         private void delete_object() {
             this.Parent.Controls.Remove(this);
             AppSettings.pFukidasi = null;
+            this.Dispose();
         }
         private void erase_box() {
             this.BorderStyle = BorderStyle.None;

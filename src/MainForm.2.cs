@@ -129,7 +129,7 @@ namespace EasyComicTool
             this.Invalidate();
             // Invalidate only queues a repaint. Calling the handler directly with a fresh Graphics
             // draws the focus frame right away.
-            SerifuBox_Paint(this, new PaintEventArgs(this.CreateGraphics(), Bounds));
+            using (Graphics g = this.CreateGraphics()) SerifuBox_Paint(this, new PaintEventArgs(g, ClientRectangle));
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace EasyComicTool
             bFocus = false;
             this.Invalidate();
             // As on focus gain: bFocus is cleared first, so the queued repaint draws no frame.
-            SerifuBox_Paint(this, new PaintEventArgs(this.CreateGraphics(), Bounds));
+            using (Graphics g = this.CreateGraphics()) SerifuBox_Paint(this, new PaintEventArgs(g, ClientRectangle));
         }
 
         /// <summary>
@@ -170,6 +170,7 @@ namespace EasyComicTool
                             System.Drawing.Pen p = new System.Drawing.Pen(System.Drawing.Color.Black, 1);
                             p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                             g.DrawRectangle(p, r);
+                            p.Dispose();
                         }
                     }
                 }
@@ -225,11 +226,11 @@ namespace EasyComicTool
                 || (e.Y <= (this.ClientRectangle.Location.Y + 15)))
             {
                 iSizeMode = 1;
-                if (e.X < (this.ClientRectangle.Location.X + 15))
+                if (e.X <= (this.ClientRectangle.Location.X + 15))
                 {
                     iWidthMode = 2;
                 }
-                if (e.Y < (this.ClientRectangle.Location.Y + 15))
+                if (e.Y <= (this.ClientRectangle.Location.Y + 15))
                 {
                     iHeightMode = 2;
                 }
@@ -282,9 +283,9 @@ namespace EasyComicTool
 
                 // Right and bottom resizes move the edge with the cursor, so the stored point must
                 // follow the mouse. Otherwise each move would add the whole distance dragged so
-                // far.
-                point.X = e.X;
-                point.Y = e.Y;
+                // far. Left and top resizes move the box with the cursor, so that point stays.
+                if (iWidthMode != 2) point.X = e.X;
+                if (iHeightMode != 2) point.Y = e.Y;
             }
             else
             {
@@ -306,7 +307,7 @@ namespace EasyComicTool
                 if (iWidthMode == 1 || iHeightMode == 1)
                 {
                     this.Invalidate();
-                    SerifuBox_Paint(this, new PaintEventArgs(this.CreateGraphics(), Bounds));
+                    using (Graphics g = this.CreateGraphics()) SerifuBox_Paint(this, new PaintEventArgs(g, ClientRectangle));
                 }
             }
         }
@@ -329,7 +330,7 @@ namespace EasyComicTool
             if (iSizeMode == 1)
             {
                 this.Invalidate();
-                SerifuBox_Paint(this, new PaintEventArgs(this.CreateGraphics(), Bounds));
+                using (Graphics g = this.CreateGraphics()) SerifuBox_Paint(this, new PaintEventArgs(g, ClientRectangle));
             }
         }
 
@@ -415,6 +416,7 @@ namespace EasyComicTool
                     g.FillPath(fb, path);
 
                     p.Dispose();
+                    path.Dispose();
                     fb.Dispose();
                     g.SmoothingMode = oldMode;
                     g.CompositingQuality = oldCompositingQuality;
@@ -465,6 +467,7 @@ namespace EasyComicTool
                     g.FillPath(fb, path);
 
                     p.Dispose();
+                    path.Dispose();
                     fb.Dispose();
                     g.SmoothingMode = oldMode;
                     g.CompositingQuality = oldCompositingQuality;
@@ -475,8 +478,11 @@ namespace EasyComicTool
             sf.Dispose();
             g.Dispose();
 
-            // Assigning Image replaces the shown rendering. The text is never painted in OnPaint.
+            // Assigning Image replaces the shown rendering, and the earlier one is released. The
+            // text is never painted in OnPaint.
+            Image old = this.Image;
             this.Image = img;
+            if (old != null) old.Dispose();
         }
 
         /// <summary>
@@ -495,8 +501,9 @@ namespace EasyComicTool
         private void delete_object()
         {
             // This requires the box to have a Parent. Removing it from Controls does not dispose
-            // it.
+            // it, so that follows.
             this.Parent.Controls.Remove(this);
+            this.Dispose();
         }
 
         /// <summary>
@@ -534,6 +541,7 @@ namespace EasyComicTool
 
             SerifuEditForm frm = new SerifuEditForm();
             frm.ShowDialog();
+            frm.Dispose();
 
             if (AppSettings.iCancelSerifu == 0)
             {

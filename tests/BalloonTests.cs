@@ -58,6 +58,9 @@ namespace EasyComicTool.Tests
                 Assert.Same(balloon, AppSettings.pFukidasi);
                 Steps.Drag(balloon, 75, 60, 85, 60, false);
                 Assert.Equal(90, balloon.Width);
+                // The top left corner: the box moves with it and the bottom right stays.
+                Steps.Drag(balloon, 5, 5, -3, -3, false);
+                Assert.Equal(new Rectangle(2, 2, 98, 128), balloon.Bounds);
 
                 Steps.Key(balloon, Keys.Q);
                 Assert.Equal(BorderStyle.None, balloon.BorderStyle);
@@ -92,6 +95,9 @@ namespace EasyComicTool.Tests
                 ProgramHost.Click("menuSerifu");
                 SerifuBox text = (SerifuBox)balloon.Controls[0];
                 Assert.Equal(new Size(120, 120), text.Size);
+                Rectangle place = text.Bounds;
+                Steps.Drag(text, 60, 5, 60, -3, false);
+                Assert.Equal(new Rectangle(place.X, place.Y - 8, 120, 128), text.Bounds);
 
                 ProgramHost.Answer<SerifuEditForm>(f =>
                 {

@@ -53,12 +53,20 @@ namespace EasyComicTool.Tests
             return box;
         }
 
-        /// <summary>A mouse drag from (x0, y0) to (x1, y1), in the target's own coordinates.</summary>
+        /// <summary>
+        /// A mouse drag from (x0, y0) to (x1, y1), in the target's coordinates at the press. The
+        /// cursor gets there in four steps, each reported where the target then stands, as the
+        /// toolkit does while the target moves under it.
+        /// </summary>
         public static void Drag(Control target, int x0, int y0, int x1, int y1, bool ctrl)
         {
+            Point start = target.Location;
             Press(target, x0, y0, ctrl);
-            Move(target, x1, y1);
-            Release(target, x1, y1);
+            for (int i = 1; i <= 4; i++)
+            {
+                Move(target, x0 + (x1 - x0) * i / 4 + start.X - target.Left, y0 + (y1 - y0) * i / 4 + start.Y - target.Top);
+            }
+            Release(target, x1 + start.X - target.Left, y1 + start.Y - target.Top);
         }
 
         public static void Drop(Control target, string fname)
