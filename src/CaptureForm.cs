@@ -157,14 +157,27 @@ namespace EasyComicTool
         // start Function
         private void startFunc()
         {
-            // int.Parse throws on empty or non-numeric text, which stops startFunc before the
-            // timer is enabled. A Timer.Interval below 1 also throws.
-            AppSettings.BoxX = int.Parse(txtcx.Text);
-            AppSettings.BoxY = int.Parse(txtcy.Text);
-            AppSettings.BoxWidth = int.Parse(txtcwidth.Text);
-            AppSettings.cheight = int.Parse(txtcheight.Text);
-            AppSettings.ctime = int.Parse(txtctime.Text);
-            AppSettings.ctime2 = int.Parse(txtctime2.Text);
+            // int.Parse throws on empty or non-numeric text, and a size or a Timer.Interval below
+            // 1 would throw later. Either way a message says so and 録画終了 is pressed again.
+            try
+            {
+                AppSettings.BoxX = int.Parse(txtcx.Text);
+                AppSettings.BoxY = int.Parse(txtcy.Text);
+                AppSettings.BoxWidth = int.Parse(txtcwidth.Text);
+                AppSettings.cheight = int.Parse(txtcheight.Text);
+                AppSettings.ctime = int.Parse(txtctime.Text);
+                AppSettings.ctime2 = int.Parse(txtctime2.Text);
+                if (AppSettings.BoxWidth < 1 || AppSettings.cheight < 1 || AppSettings.ctime < 1 || AppSettings.ctime2 < 1)
+                {
+                    throw new FormatException();
+                }
+            }
+            catch
+            {
+                MessageBox.Show("キャプチャの座標には整数を、サイズと間隔には1以上の整数を入力してください", "EasyComicTool");
+                radStop.Checked = true;
+                return;
+            }
 
             // 画像ファイルを格納する場所の設定
             DateTime dt = DateTime.Now;
@@ -198,7 +211,12 @@ namespace EasyComicTool
                 //ディレクトリの作成
                 try
                 { Directory.CreateDirectory(dir); }
-                catch { }
+                catch
+                {
+                    MessageBox.Show("フォルダを作成できませんでした" + "\r\n\r\n" + dir, "EasyComicTool");
+                    radStop.Checked = true;
+                    return;
+                }
             }
             else
             {
@@ -226,26 +244,33 @@ namespace EasyComicTool
             // The Bitmap constructor throws if the width or height is zero or negative.
             Bitmap picture = new Bitmap(AppSettings.BoxWidth, AppSettings.cheight); //キャプチャ範囲の画像を作成
             Graphics g = Graphics.FromImage(picture);
-            g.CopyFromScreen(new Point(AppSettings.BoxX, AppSettings.BoxY), new Point(0, 0), picture.Size);
-
-            string fname = "";
-            // Any other iImageMode value still captures the frame but saves nothing, and the
-            // counter still advances.
-            switch (AppSettings.iImageMode)
+            try
             {
-                case 0:
-                    // The counter is zero-padded to six digits, so frame 0 is "000000.png" and
-                    // frame 42 is "000042.jpg". Names sort in capture order up to 999999.
-                    fname = dir + icnt.ToString("000000") + ".png";
-                    picture.Save(fname, System.Drawing.Imaging.ImageFormat.Png);
-                    break;
-                case 1:
-                    fname = dir + icnt.ToString("000000") + ".jpg";
-                    picture.Save(fname, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    break;
+                g.CopyFromScreen(new Point(AppSettings.BoxX, AppSettings.BoxY), new Point(0, 0), picture.Size);
 
+                string fname = "";
+                // Any other iImageMode value still captures the frame but saves nothing, and the
+                // counter still advances.
+                switch (AppSettings.iImageMode)
+                {
+                    case 0:
+                        // The counter is zero-padded to six digits, so frame 0 is "000000.png" and
+                        // frame 42 is "000042.jpg". Names sort in capture order up to 999999.
+                        fname = dir + icnt.ToString("000000") + ".png";
+                        picture.Save(fname, System.Drawing.Imaging.ImageFormat.Png);
+                        break;
+                    case 1:
+                        fname = dir + icnt.ToString("000000") + ".jpg";
+                        picture.Save(fname, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        break;
+
+                }
             }
-            g.Dispose();
+            finally
+            {
+                g.Dispose();
+                picture.Dispose();
+            }
             icnt = icnt + 1;
         }
         // Posファンクション

@@ -75,14 +75,14 @@ namespace EasyComicTool
 			this.Invalidate();
 			// Paints at once through a new Graphics rather than waiting for the queued repaint, so
 			// the focus frame shows or clears straight away.
-			this.ImagePictureBox_Paint( this, new System.Windows.Forms.PaintEventArgs(this.CreateGraphics(), Bounds));
+			using (Graphics g = this.CreateGraphics()) this.ImagePictureBox_Paint( this, new System.Windows.Forms.PaintEventArgs(g, ClientRectangle));
 
 		}
 		private void ImagePictureBox_LostFocus(object sender, System.EventArgs e)
 		{
 			bFocus = false;
 			this.Invalidate();
-			this.ImagePictureBox_Paint( this, new System.Windows.Forms.PaintEventArgs(this.CreateGraphics(), Bounds));
+			using (Graphics g = this.CreateGraphics()) this.ImagePictureBox_Paint( this, new System.Windows.Forms.PaintEventArgs(g, ClientRectangle));
 		}
 		protected override void OnPaint(PaintEventArgs pe)
 		{
@@ -108,6 +108,7 @@ namespace EasyComicTool
 							p.Width     = 1.0F;
 							p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
 							g.DrawRectangle( p,  rect);
+							p.Dispose();
 						}
 					}
 				}
@@ -151,10 +152,10 @@ namespace EasyComicTool
 				if ((e.X <= this.ClientRectangle.Location.X + 15) || (e.Y <= this.ClientRectangle.Location.Y + 15))
 				{
 					iSizeMode=1;
-					if (e.X < this.ClientRectangle.Location.X + 15){
+					if (e.X <= this.ClientRectangle.Location.X + 15){
 						iWidthMode=2;
 					}
-					if (e.Y < this.ClientRectangle.Location.Y + 15){
+					if (e.Y <= this.ClientRectangle.Location.Y + 15){
 						iHeightMode=2;
 					}
 				}
@@ -212,8 +213,10 @@ namespace EasyComicTool
 						this.Location = p;
 						this.Height += point.Y - e.Y;
 					}
-					point.X = e.X;
-					point.Y = e.Y;
+					// The press point follows a right or bottom edge only: a left or top edge moves
+					// the control with the cursor, so there it stays, as in a plain move.
+					if (iWidthMode != 2) point.X = e.X;
+					if (iHeightMode != 2) point.Y = e.Y;
 
 				} else if (this.isDraggable)
 				{
@@ -234,7 +237,7 @@ namespace EasyComicTool
 				if (iWidthMode == 1 || iHeightMode == 1)
 				{
 					this.Invalidate();
-					this.ImagePictureBox_Paint( this, new System.Windows.Forms.PaintEventArgs(this.CreateGraphics(), Bounds));
+					using (Graphics g = this.CreateGraphics()) this.ImagePictureBox_Paint( this, new System.Windows.Forms.PaintEventArgs(g, ClientRectangle));
 				}
 			}
 				
@@ -257,7 +260,7 @@ namespace EasyComicTool
 
 			if (iSizeMode == 1){
 				this.Invalidate();
-				this.ImagePictureBox_Paint( this, new System.Windows.Forms.PaintEventArgs(this.CreateGraphics(), Bounds));
+				using (Graphics g = this.CreateGraphics()) this.ImagePictureBox_Paint( this, new System.Windows.Forms.PaintEventArgs(g, ClientRectangle));
 			}
 		}
 
@@ -285,14 +288,23 @@ namespace EasyComicTool
 			if (fname.Equals("") || (this.iFixMode == 1))
 			{
 				string[] filename = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-				if (filename[0].IndexOf("素材画像") != -1){
+				if (filename == null || filename.Length == 0 || filename[0].IndexOf("素材画像") != -1){
+					return;
+				}
+
+				// A file that is not an image is ignored too, and the frame keeps what it shows.
+				System.Drawing.Image image0;
+				try
+				{
+					image0 = System.Drawing.Image.FromFile(filename[0]);
+				}
+				catch (OutOfMemoryException)
+				{
 					return;
 				}
 
 				dZoom = 1.0;
 				this.fname = filename[0];
-
-			     System.Drawing.Image image0 = System.Drawing.Image.FromFile(fname);
 
 				dZoom = (double) (this.Height) / (double)(image0.Height);
 				dZoom0 = dZoom;
@@ -310,6 +322,8 @@ namespace EasyComicTool
 		/// </summary>
 		private void draw_image(int  ix, int iy, double  Zoom)
 		{
+			if (fname.Equals(""))
+				return;
 			System.Drawing.Image image0 = System.Drawing.Image.FromFile(fname);
 			Bitmap img   = new Bitmap(image0.Width * 4, image0.Height * 4);
 
@@ -319,7 +333,9 @@ namespace EasyComicTool
 			image0.Dispose();
 			g.Dispose();
 
+			System.Drawing.Image old = this.Image;
 			this.Image = img;
+			if (old != null) old.Dispose();
 
 		}
 
@@ -344,6 +360,8 @@ namespace EasyComicTool
 		/// </summary>
 		private	void default_original0()
 		{
+			if (fname.Equals(""))
+				return;
 			System.Drawing.Image image0 = System.Drawing.Image.FromFile(fname);
 
 			this.Width  = image0.Width;
@@ -376,6 +394,8 @@ namespace EasyComicTool
 		}
 		private	void default_size()
 		{
+			if (fname.Equals(""))
+				return;
 			System.Drawing.Image image0 = System.Drawing.Image.FromFile(fname);
 
 			this.dZoom = (double)(this.Height) / (double)(image0.Height);
@@ -386,6 +406,8 @@ namespace EasyComicTool
 		}
 		private	void default_width()
 		{
+			if (fname.Equals(""))
+				return;
 			System.Drawing.Image image0 = System.Drawing.Image.FromFile(fname);
 
 			// Fits the image to the frame width. A 300px-wide frame with a 600px-wide image gives
@@ -411,6 +433,7 @@ namespace EasyComicTool
 			// Clears the global selection too, so nothing keeps acting on the removed frame.
 			this.Parent.Controls.Remove(this);
 			AppSettings.pParent = null;
+			this.Dispose();
 		}
 		private	void erase_box()
 		{
@@ -470,6 +493,8 @@ namespace EasyComicTool
 						break;
 				}
 
+				g.Dispose();
+				imgBase.Dispose();
 				this.fname = fnamebase;
 
 				System.Diagnostics.ProcessStartInfo pinfo = 

@@ -127,8 +127,7 @@ namespace EasyComicTool
                 {
 
                     // iImageMode 0 saves PNG and 1 saves JPEG; any other value saves nothing. A
-                    // file with the same name is overwritten. Save errors are swallowed with no
-                    // message.
+                    // file with the same name is overwritten. A save that fails says so.
                     switch (AppSettings.iImageMode)
                     {
                         case 0:
@@ -144,8 +143,10 @@ namespace EasyComicTool
                 }
                 catch
                 {
-
+                    MessageBox.Show("コミック画像を保存できませんでした", "EasyComicTool");
                 }
+                g.Dispose();
+                img.Dispose();
 
             }
 
@@ -207,8 +208,10 @@ namespace EasyComicTool
                 }
                 catch
                 {
-
+                    MessageBox.Show("コミック画像を保存できませんでした", "EasyComicTool");
                 }
+                g.Dispose();
+                img.Dispose();
 
             }
         }
@@ -485,15 +488,16 @@ namespace EasyComicTool
             xtw.Formatting = Formatting.Indented;
             xtw.WriteStartElement("EasyComicTool");
 
-            // Window geometry is written only when both dimensions exceed 100. Otherwise those
-            // four elements are left out, and the next start places the window at 0,0 with size
-            // 0x0.
-            if (Size.Width > 100 && Size.Height > 100)
+            // A minimized window keeps its place in RestoreBounds. Window geometry is written
+            // only when both dimensions exceed 100. Otherwise those four elements are left out,
+            // and the next start places the window at 0,0 with size 0x0.
+            Rectangle bounds = (WindowState == FormWindowState.Minimized) ? RestoreBounds : Bounds;
+            if (bounds.Width > 100 && bounds.Height > 100)
             {
-                xtw.WriteElementString("X", Location.X.ToString());
-                xtw.WriteElementString("Y", Location.Y.ToString());
-                xtw.WriteElementString("Width", Size.Width.ToString());
-                xtw.WriteElementString("Height", Size.Height.ToString());
+                xtw.WriteElementString("X", bounds.X.ToString());
+                xtw.WriteElementString("Y", bounds.Y.ToString());
+                xtw.WriteElementString("Width", bounds.Width.ToString());
+                xtw.WriteElementString("Height", bounds.Height.ToString());
 
             }
             xtw.WriteElementString("pX", AppSettings.PointerX.ToString());
@@ -1019,6 +1023,8 @@ namespace EasyComicTool
                 Size cs = clientArea.Size;
                 g.CopyFromScreen(pf, pt, cs, CopyPixelOperation.SourceCopy);
                 img.Save(fname, System.Drawing.Imaging.ImageFormat.Png);
+                g.Dispose();
+                img.Dispose();
 
 
                 if (AppSettings.iastart == AppSettings.iaend)

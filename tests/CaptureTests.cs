@@ -55,6 +55,14 @@ namespace EasyComicTool.Tests
                 Assert.Equal("40", ProgramHost.Field<TextBox>(capture, "txtcx").Text);
                 Assert.Equal("90", ProgramHost.Field<TextBox>(capture, "txtcheight").Text);
 
+                // An interval of 0 is refused, and the recording stays stopped.
+                ProgramHost.Field<TextBox>(capture, "txtctime").Text = "0";
+                ProgramHost.AnswerMessages(1);
+                ProgramHost.Field<RadioButton>(capture, "radStart").PerformClick();
+                Assert.StartsWith("キャプチャの座標には整数を", ProgramHost.Messages.Single());
+                Assert.True(ProgramHost.Field<RadioButton>(capture, "radStop").Checked);
+                Assert.False(ProgramHost.Field<System.Windows.Forms.Timer>(capture, "timer").Enabled);
+
                 ProgramHost.Field<TextBox>(capture, "txtctime").Text = "100";
                 DateTime started = DateTime.Now;
                 Record(capture);

@@ -121,6 +121,18 @@ namespace EasyComicTool.Tests
                 Assert.Null(box.Image);
                 Assert.Equal("", box.fname);
 
+                // An empty panel: the image keys do nothing, and text or a file that is no image
+                // is not taken.
+                Steps.Key(box, Keys.W);
+                Steps.Key(box, Keys.X);
+                Steps.Key(box, Keys.V);
+                ProgramHost.Call(box, "OnDragEnter", new DragEventArgs(new DataObject(DataFormats.Text, "text"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                string note = Path.Combine(Path.GetTempPath(), "EasyComicTool.Tests", "note.png");
+                File.WriteAllText(note, "text");
+                Steps.Drop(box, note);
+                Assert.Null(box.Image);
+                Assert.Equal("", box.fname);
+
                 Steps.Press(box, 100, 100, false);
                 Steps.Release(box, 100, 100);
                 Steps.Key(box, Keys.Delete);

@@ -89,6 +89,23 @@ namespace EasyComicTool.Tests
                 {
                     Assert.Equal(ImageFormat.Jpeg.Guid, img.RawFormat.Guid);
                 }
+
+                // With the folder gone, the page and the panel saves say that nothing was saved.
+                Directory.Move(dir, dir + ".away");
+                Steps.Panel(20, 40);
+                ProgramHost.Messages.Clear();
+                ProgramHost.AnswerMessages(2);
+                foreach (string menu in new[] { "menuComicSave", "menuKomaSave" })
+                {
+                    ProgramHost.Answer<SaveForm>(f =>
+                    {
+                        ProgramHost.Field<TextBox>(f, "txtName").Text = "lost";
+                        ProgramHost.Field<Button>(f, "cmdOK").PerformClick();
+                    });
+                    ProgramHost.Click(menu);
+                }
+                Directory.Move(dir + ".away", dir);
+                Assert.Equal(new[] { "コミック画像を保存できませんでした", "コミック画像を保存できませんでした" }, ProgramHost.Messages);
             });
         }
     }
