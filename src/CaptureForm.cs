@@ -291,9 +291,9 @@ namespace EasyComicTool
         }
 
         /// <summary>
-        /// This handler is wired to cmdTimeDefault2 and sets the video interval.
+        /// Sets the video interval back to its default.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void cmdTimeDefault2_Click(object sender, EventArgs e)
         {
             this.txtctime2.Text = "100";
         }
@@ -514,7 +514,7 @@ namespace EasyComicTool
             this.cmdTimeDefault2.TabIndex = 17;
             this.cmdTimeDefault2.Text = "デフォルト値";
             this.cmdTimeDefault2.UseVisualStyleBackColor = true;
-            this.cmdTimeDefault2.Click += new EventHandler(this.button1_Click);
+            this.cmdTimeDefault2.Click += new EventHandler(this.cmdTimeDefault2_Click);
             // 
             // groupBox2
             // 
