@@ -66,7 +66,7 @@ namespace EasyComicTool
 		/// <summary>
 		/// 背景枠縦幅
 		/// </summary>
-		public static int cheight = 200;
+		public static int BoxHeight = 200;
 		/// <summary>
 		/// タイマ設定
 		/// </summary>

@@ -67,7 +67,7 @@ namespace EasyComicTool
             AppSettings.BoxX = int.Parse(txtcx.Text);
             AppSettings.BoxY = int.Parse(txtcy.Text);
             AppSettings.BoxWidth = int.Parse(txtcwidth.Text);
-            AppSettings.cheight = int.Parse(txtcheight.Text);
+            AppSettings.BoxHeight = int.Parse(txtcheight.Text);
             AppSettings.ctime = int.Parse(txtctime.Text);
             AppSettings.ctime2 = int.Parse(txtctime2.Text);
 
@@ -103,7 +103,7 @@ namespace EasyComicTool
             txtcx.Text = AppSettings.BoxX.ToString();
             txtcy.Text = AppSettings.BoxY.ToString();
             txtcwidth.Text = AppSettings.BoxWidth.ToString();
-            txtcheight.Text = AppSettings.cheight.ToString();
+            txtcheight.Text = AppSettings.BoxHeight.ToString();
 
            
         }
@@ -164,10 +164,10 @@ namespace EasyComicTool
                 AppSettings.BoxX = int.Parse(txtcx.Text);
                 AppSettings.BoxY = int.Parse(txtcy.Text);
                 AppSettings.BoxWidth = int.Parse(txtcwidth.Text);
-                AppSettings.cheight = int.Parse(txtcheight.Text);
+                AppSettings.BoxHeight = int.Parse(txtcheight.Text);
                 AppSettings.ctime = int.Parse(txtctime.Text);
                 AppSettings.ctime2 = int.Parse(txtctime2.Text);
-                if (AppSettings.BoxWidth < 1 || AppSettings.cheight < 1 || AppSettings.ctime < 1 || AppSettings.ctime2 < 1)
+                if (AppSettings.BoxWidth < 1 || AppSettings.BoxHeight < 1 || AppSettings.ctime < 1 || AppSettings.ctime2 < 1)
                 {
                     throw new FormatException();
                 }
@@ -242,7 +242,7 @@ namespace EasyComicTool
         private void timer_Tick(object sender, EventArgs e)
         {
             // The Bitmap constructor throws if the width or height is zero or negative.
-            Bitmap picture = new Bitmap(AppSettings.BoxWidth, AppSettings.cheight); //キャプチャ範囲の画像を作成
+            Bitmap picture = new Bitmap(AppSettings.BoxWidth, AppSettings.BoxHeight); //キャプチャ範囲の画像を作成
             Graphics g = Graphics.FromImage(picture);
             try
             {
@@ -280,7 +280,7 @@ namespace EasyComicTool
             txtcx.Text = AppSettings.BoxX.ToString();
             txtcy.Text = AppSettings.BoxY.ToString();
             txtcwidth.Text = AppSettings.BoxWidth.ToString();
-            txtcheight.Text = AppSettings.cheight.ToString();
+            txtcheight.Text = AppSettings.BoxHeight.ToString();
             txtctime.Text = AppSettings.ctime.ToString();
             txtctime2.Text = AppSettings.ctime2.ToString();
         }

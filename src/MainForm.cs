@@ -480,7 +480,7 @@ namespace EasyComicTool
 
         /// <summary>
         /// The element names here must match the cases in loadString. cwidth carries BoxWidth and
-        /// cheight carries cheight. The whole file is rewritten each time.
+        /// cheight carries BoxHeight. The whole file is rewritten each time.
         /// </summary>
         public void saveString()
         {
@@ -505,7 +505,7 @@ namespace EasyComicTool
             xtw.WriteElementString("cx", AppSettings.BoxX.ToString());
             xtw.WriteElementString("cy", AppSettings.BoxY.ToString());
             xtw.WriteElementString("cwidth", AppSettings.BoxWidth.ToString());
-            xtw.WriteElementString("cheight", AppSettings.cheight.ToString());
+            xtw.WriteElementString("cheight", AppSettings.BoxHeight.ToString());
             xtw.WriteElementString("ctime", AppSettings.ctime.ToString());
             xtw.WriteElementString("ImageMode", AppSettings.iImageMode.ToString());
             xtw.WriteElementString("kwidth", AppSettings.KeyWidth.ToString());
@@ -573,7 +573,7 @@ namespace EasyComicTool
                             AppSettings.BoxWidth = int.Parse(xtr.ReadString());
                             break;
                         case "cheight":
-                            AppSettings.cheight = int.Parse(xtr.ReadString());
+                            AppSettings.BoxHeight = int.Parse(xtr.ReadString());
                             break;
                         case "ctime":
                             AppSettings.ctime = int.Parse(xtr.ReadString());
@@ -647,7 +647,7 @@ namespace EasyComicTool
                 AppSettings.BoxX = 20;
                 AppSettings.BoxY = 20;
                 AppSettings.BoxWidth = 300;
-                AppSettings.cheight = 200;
+                AppSettings.BoxHeight = 200;
                 AppSettings.ctime = 500;
                 AppSettings.iImageMode = 0;
                 AppSettings.KeyWidth = 200;

@@ -19,7 +19,7 @@ namespace EasyComicTool
         private void SizeForm_Load(object sender, EventArgs e)
         {
             // クライアント領域の左上を現在の範囲に合わせる
-            this.ClientSize = new Size(AppSettings.BoxWidth, AppSettings.cheight);
+            this.ClientSize = new Size(AppSettings.BoxWidth, AppSettings.BoxHeight);
             Point p = this.PointToScreen(new Point(0, 0));
             this.Location = new Point(this.Location.X + AppSettings.BoxX - p.X, this.Location.Y + AppSettings.BoxY - p.Y);
         }
@@ -30,7 +30,7 @@ namespace EasyComicTool
             AppSettings.BoxX = p.X;
             AppSettings.BoxY = p.Y;
             AppSettings.BoxWidth = this.ClientSize.Width;
-            AppSettings.cheight = this.ClientSize.Height;
+            AppSettings.BoxHeight = this.ClientSize.Height;
             this.Close();
         }
 

@@ -38,7 +38,7 @@ namespace EasyComicTool.Tests
                 AppSettings.BoxX = 30;
                 AppSettings.BoxY = 40;
                 AppSettings.BoxWidth = 120;
-                AppSettings.cheight = 80;
+                AppSettings.BoxHeight = 80;
                 ProgramHost.Click("menuCapture");
                 CaptureForm capture = Window();
 
@@ -51,7 +51,7 @@ namespace EasyComicTool.Tests
                     ProgramHost.Field<Button>(f, "cmdOK").PerformClick();
                 });
                 ProgramHost.Field<Button>(capture, "cmdSetsize").PerformClick();
-                Assert.Equal(new[] { 40, 45, 150, 90 }, new[] { AppSettings.BoxX, AppSettings.BoxY, AppSettings.BoxWidth, AppSettings.cheight });
+                Assert.Equal(new[] { 40, 45, 150, 90 }, new[] { AppSettings.BoxX, AppSettings.BoxY, AppSettings.BoxWidth, AppSettings.BoxHeight });
                 Assert.Equal("40", ProgramHost.Field<TextBox>(capture, "txtcx").Text);
                 Assert.Equal("90", ProgramHost.Field<TextBox>(capture, "txtcheight").Text);
 
