@@ -116,21 +116,21 @@ namespace EasyComicTool
 		/// </summary>
 		public static string strPaint = "mspaint.exe";
 		/// <summary>
-		/// 小説　仲介者
+		/// 左右マージン
 		/// </summary>
-		public static int SpikeX = 10;
+		public static int MarginX = 10;
 		/// <summary>
-		/// 小説　仲介者
+		/// 上下マージン
 		/// </summary>
-		public static int SpikeY = 10;
+		public static int MarginY = 10;
 		/// <summary>
-		/// 小説　仲介者
+		/// 台詞の左右マージン　仲介者
 		/// </summary>
-		public static int SpikeOffsetX = 10;
+		public static int SerifuMarginX = 10;
 		/// <summary>
-		/// 小説　仲介者
+		/// 台詞の上下マージン　仲介者
 		/// </summary>
-		public static int SpikeOffsetY = 10;
+		public static int SerifuMarginY = 10;
 		/// <summary>
 		/// 吹き出し	仲介者
 		/// </summary>

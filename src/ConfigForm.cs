@@ -22,8 +22,8 @@ namespace EasyComicTool
         private TextBox txtswidth;
         private TextBox txtsheight;
         private Label label4;
-        private TextBox txtSpikeX;
-        private TextBox txtSpikeY;
+        private TextBox txtMarginX;
+        private TextBox txtMarginY;
         private Label label5;
         private TextBox txtPaint;
         private Button cmdPaint;
@@ -50,8 +50,8 @@ namespace EasyComicTool
             txtfheight.Text = AppSettings.fheight.ToString();
             txtswidth.Text = AppSettings.swidth.ToString();
             txtsheight.Text = AppSettings.sheight.ToString();
-            txtSpikeX.Text = AppSettings.SpikeX.ToString();
-            txtSpikeY.Text = AppSettings.SpikeY.ToString();
+            txtMarginX.Text = AppSettings.MarginX.ToString();
+            txtMarginY.Text = AppSettings.MarginY.ToString();
             txtPaint.Text = AppSettings.strPaint;
             radPng.Checked = AppSettings.iImageMode != 1;
             radJpg.Checked = AppSettings.iImageMode == 1;
@@ -102,7 +102,7 @@ namespace EasyComicTool
             if (!readNumber(txtKeyWidth, label1, out kw) || !readNumber(txtKeyHeight, label1, out kh)
                 || !readNumber(txtfwidth, label2, out fw) || !readNumber(txtfheight, label2, out fh)
                 || !readNumber(txtswidth, label3, out sw) || !readNumber(txtsheight, label3, out sh)
-                || !readNumber(txtSpikeX, label4, out spx) || !readNumber(txtSpikeY, label4, out spy))
+                || !readNumber(txtMarginX, label4, out spx) || !readNumber(txtMarginY, label4, out spy))
             {
                 return;
             }
@@ -113,8 +113,8 @@ namespace EasyComicTool
             AppSettings.fheight = fh;
             AppSettings.swidth = sw;
             AppSettings.sheight = sh;
-            AppSettings.SpikeX = spx;
-            AppSettings.SpikeY = spy;
+            AppSettings.MarginX = spx;
+            AppSettings.MarginY = spy;
             AppSettings.strPaint = txtPaint.Text;
             AppSettings.iImageMode = radJpg.Checked ? 1 : 0;
             AppSettings.fontname = fontname;
@@ -138,8 +138,8 @@ namespace EasyComicTool
             this.txtswidth = new TextBox();
             this.txtsheight = new TextBox();
             this.label4 = new Label();
-            this.txtSpikeX = new TextBox();
-            this.txtSpikeY = new TextBox();
+            this.txtMarginX = new TextBox();
+            this.txtMarginY = new TextBox();
             this.label5 = new Label();
             this.txtPaint = new TextBox();
             this.cmdPaint = new Button();
@@ -232,19 +232,19 @@ namespace EasyComicTool
             this.label4.TabIndex = 9;
             this.label4.Text = "台詞の余白（左右・上下）";
             // 
-            // txtSpikeX
+            // txtMarginX
             // 
-            this.txtSpikeX.Location = new Point(172, 96);
-            this.txtSpikeX.Name = "txtSpikeX";
-            this.txtSpikeX.Size = new Size(56, 19);
-            this.txtSpikeX.TabIndex = 10;
+            this.txtMarginX.Location = new Point(172, 96);
+            this.txtMarginX.Name = "txtMarginX";
+            this.txtMarginX.Size = new Size(56, 19);
+            this.txtMarginX.TabIndex = 10;
             // 
-            // txtSpikeY
+            // txtMarginY
             // 
-            this.txtSpikeY.Location = new Point(236, 96);
-            this.txtSpikeY.Name = "txtSpikeY";
-            this.txtSpikeY.Size = new Size(56, 19);
-            this.txtSpikeY.TabIndex = 11;
+            this.txtMarginY.Location = new Point(236, 96);
+            this.txtMarginY.Name = "txtMarginY";
+            this.txtMarginY.Size = new Size(56, 19);
+            this.txtMarginY.TabIndex = 11;
             // 
             // label5
             // 
@@ -368,8 +368,8 @@ namespace EasyComicTool
             this.Controls.Add(this.txtswidth);
             this.Controls.Add(this.txtsheight);
             this.Controls.Add(this.label4);
-            this.Controls.Add(this.txtSpikeX);
-            this.Controls.Add(this.txtSpikeY);
+            this.Controls.Add(this.txtMarginX);
+            this.Controls.Add(this.txtMarginY);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.txtPaint);
             this.Controls.Add(this.cmdPaint);

@@ -514,8 +514,8 @@ namespace EasyComicTool
             xtw.WriteElementString("fheight", AppSettings.fheight.ToString());
             xtw.WriteElementString("swidth", AppSettings.swidth.ToString());
             xtw.WriteElementString("sheight", AppSettings.sheight.ToString());
-            xtw.WriteElementString("spx", AppSettings.SpikeX.ToString());
-            xtw.WriteElementString("spy", AppSettings.SpikeY.ToString());
+            xtw.WriteElementString("spx", AppSettings.MarginX.ToString());
+            xtw.WriteElementString("spy", AppSettings.MarginY.ToString());
             xtw.WriteElementString("Paint", AppSettings.strPaint);
             xtw.WriteElementString("fontname", AppSettings.fontname);
             xtw.WriteElementString("fontsize", AppSettings.fontsize.ToString());
@@ -615,10 +615,10 @@ namespace EasyComicTool
                             break;
 
                         case "spx":
-                            AppSettings.SpikeX = int.Parse(xtr.ReadString());
+                            AppSettings.MarginX = int.Parse(xtr.ReadString());
                             break;
                         case "spy":
-                            AppSettings.SpikeY = int.Parse(xtr.ReadString());
+                            AppSettings.MarginY = int.Parse(xtr.ReadString());
                             break;
                         case "wakuMode":
                             AppSettings.wakuMode = int.Parse(xtr.ReadString());
@@ -659,8 +659,8 @@ namespace EasyComicTool
                 AppSettings.strPaint = @"C:\Windows\System32\mspaint.exe";
                 AppSettings.fontname = "ＭＳ ゴシック";
                 AppSettings.fontsize = 12;
-                AppSettings.SpikeX = 10;
-                AppSettings.SpikeY = 10;
+                AppSettings.MarginX = 10;
+                AppSettings.MarginY = 10;
                 AppSettings.wakuMode = 1;
                 AppSettings.ctime2 = 100;
 

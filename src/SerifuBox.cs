@@ -110,8 +110,8 @@ namespace EasyComicTool
             // affect earlier ones. fontstyle is still its default, Regular.
             fontname = AppSettings.fontname;
             fontsize = AppSettings.fontsize;
-            spX = AppSettings.SpikeX;
-            spY = AppSettings.SpikeY;
+            spX = AppSettings.MarginX;
+            spY = AppSettings.MarginY;
             font = new Font(fontname, fontsize, fontstyle);
 
             this.GotFocus += new EventHandler(SerifuBox_GotFocus);
@@ -532,8 +532,8 @@ namespace EasyComicTool
             AppSettings.strSerifu = strSerifu;
             AppSettings.font = font;
             AppSettings.color = color;
-            AppSettings.SpikeOffsetX = spX;
-            AppSettings.SpikeOffsetY = spY;
+            AppSettings.SerifuMarginX = spX;
+            AppSettings.SerifuMarginY = spY;
             AppSettings.iFuchiMode = iFuchiMode;
             // This is reset to 0 before each dialog, so an earlier cancel cannot block this edit.
             // Only a value left at 0 applies the changes.
@@ -545,8 +545,8 @@ namespace EasyComicTool
 
             if (AppSettings.iCancelSerifu == 0)
             {
-                this.spX = AppSettings.SpikeOffsetX;
-                this.spY = AppSettings.SpikeOffsetY;
+                this.spX = AppSettings.SerifuMarginX;
+                this.spY = AppSettings.SerifuMarginY;
                 this.strSerifu = AppSettings.strSerifu;
                 this.font = AppSettings.font;
                 this.color = AppSettings.color;

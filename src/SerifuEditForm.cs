@@ -14,8 +14,8 @@ namespace EasyComicTool
 
         private TextBox txtSerifu;
         private Label label1;
-        private TextBox txtSpikeX;
-        private TextBox txtSpikeY;
+        private TextBox txtMarginX;
+        private TextBox txtMarginY;
         private Label lblFont;
         private Button cmdFont;
         private Label lblColor;
@@ -37,8 +37,8 @@ namespace EasyComicTool
             txtSerifu.Text = AppSettings.strSerifu;
             font = AppSettings.font;
             color = AppSettings.color;
-            txtSpikeX.Text = AppSettings.SpikeOffsetX.ToString();
-            txtSpikeY.Text = AppSettings.SpikeOffsetY.ToString();
+            txtMarginX.Text = AppSettings.SerifuMarginX.ToString();
+            txtMarginY.Text = AppSettings.SerifuMarginY.ToString();
             radFuchi0.Checked = AppSettings.iFuchiMode == 0;
             radFuchi1.Checked = AppSettings.iFuchiMode == 1;
             radFuchi2.Checked = AppSettings.iFuchiMode == 2;
@@ -71,7 +71,7 @@ namespace EasyComicTool
         private void cmdOK_Click(object sender, EventArgs e)
         {
             int spx, spy;
-            if (!int.TryParse(txtSpikeX.Text, out spx) || !int.TryParse(txtSpikeY.Text, out spy))
+            if (!int.TryParse(txtMarginX.Text, out spx) || !int.TryParse(txtMarginY.Text, out spy))
             {
                 MessageBox.Show(label1.Text + "には整数を入力してください", "EasyComicTool");
                 return;
@@ -80,8 +80,8 @@ namespace EasyComicTool
             AppSettings.strSerifu = txtSerifu.Text;
             AppSettings.font = font;
             AppSettings.color = color;
-            AppSettings.SpikeOffsetX = spx;
-            AppSettings.SpikeOffsetY = spy;
+            AppSettings.SerifuMarginX = spx;
+            AppSettings.SerifuMarginY = spy;
             AppSettings.iFuchiMode = radFuchi1.Checked ? 1 : (radFuchi2.Checked ? 2 : 0);
 
             this.DialogResult = DialogResult.OK;
@@ -101,8 +101,8 @@ namespace EasyComicTool
         {
             this.txtSerifu = new TextBox();
             this.label1 = new Label();
-            this.txtSpikeX = new TextBox();
-            this.txtSpikeY = new TextBox();
+            this.txtMarginX = new TextBox();
+            this.txtMarginY = new TextBox();
             this.lblFont = new Label();
             this.cmdFont = new Button();
             this.lblColor = new Label();
@@ -133,19 +133,19 @@ namespace EasyComicTool
             this.label1.TabIndex = 1;
             this.label1.Text = "文字の余白（左右・上下）";
             // 
-            // txtSpikeX
+            // txtMarginX
             // 
-            this.txtSpikeX.Location = new Point(172, 144);
-            this.txtSpikeX.Name = "txtSpikeX";
-            this.txtSpikeX.Size = new Size(56, 19);
-            this.txtSpikeX.TabIndex = 2;
+            this.txtMarginX.Location = new Point(172, 144);
+            this.txtMarginX.Name = "txtMarginX";
+            this.txtMarginX.Size = new Size(56, 19);
+            this.txtMarginX.TabIndex = 2;
             // 
-            // txtSpikeY
+            // txtMarginY
             // 
-            this.txtSpikeY.Location = new Point(236, 144);
-            this.txtSpikeY.Name = "txtSpikeY";
-            this.txtSpikeY.Size = new Size(56, 19);
-            this.txtSpikeY.TabIndex = 3;
+            this.txtMarginY.Location = new Point(236, 144);
+            this.txtMarginY.Name = "txtMarginY";
+            this.txtMarginY.Size = new Size(56, 19);
+            this.txtMarginY.TabIndex = 3;
             // 
             // lblFont
             // 
@@ -243,8 +243,8 @@ namespace EasyComicTool
             this.ClientSize = new Size(372, 307);
             this.Controls.Add(this.txtSerifu);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.txtSpikeX);
-            this.Controls.Add(this.txtSpikeY);
+            this.Controls.Add(this.txtMarginX);
+            this.Controls.Add(this.txtMarginY);
             this.Controls.Add(this.lblFont);
             this.Controls.Add(this.cmdFont);
             this.Controls.Add(this.lblColor);

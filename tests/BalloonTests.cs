@@ -102,8 +102,8 @@ namespace EasyComicTool.Tests
                 ProgramHost.Answer<SerifuEditForm>(f =>
                 {
                     ProgramHost.Field<TextBox>(f, "txtSerifu").Text = "あいうえお";
-                    ProgramHost.Field<TextBox>(f, "txtSpikeX").Text = "20";
-                    ProgramHost.Field<TextBox>(f, "txtSpikeY").Text = "20";
+                    ProgramHost.Field<TextBox>(f, "txtMarginX").Text = "20";
+                    ProgramHost.Field<TextBox>(f, "txtMarginY").Text = "20";
                     ProgramHost.Field<Button>(f, "cmdOK").PerformClick();
                 });
                 Steps.Key(text, Keys.E);
