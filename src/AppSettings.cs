@@ -84,13 +84,13 @@ namespace EasyComicTool
 		/// </summary>
 		public static string namedir;
 		/// <summary>
-		/// 表示可能X
+		/// コマの幅
 		/// </summary>
-		public static int KeyWidth;
+		public static int KomaWidth;
 		/// <summary>
-		/// 表示可能Y
+		/// コマの高さ
 		/// </summary>
-		public static int KeyHeight;
+		public static int KomaHeight;
 		/// <summary>
 		/// 編集領域幅
 		/// </summary>

@@ -13,8 +13,8 @@ namespace EasyComicTool
         float fontsize;
 
         private Label label1;
-        private TextBox txtKeyWidth;
-        private TextBox txtKeyHeight;
+        private TextBox txtKomaWidth;
+        private TextBox txtKomaHeight;
         private Label label2;
         private TextBox txtfwidth;
         private TextBox txtfheight;
@@ -44,8 +44,8 @@ namespace EasyComicTool
 
         private void ConfigForm_Load(object sender, EventArgs e)
         {
-            txtKeyWidth.Text = AppSettings.KeyWidth.ToString();
-            txtKeyHeight.Text = AppSettings.KeyHeight.ToString();
+            txtKomaWidth.Text = AppSettings.KomaWidth.ToString();
+            txtKomaHeight.Text = AppSettings.KomaHeight.ToString();
             txtfwidth.Text = AppSettings.fwidth.ToString();
             txtfheight.Text = AppSettings.fheight.ToString();
             txtswidth.Text = AppSettings.swidth.ToString();
@@ -99,7 +99,7 @@ namespace EasyComicTool
         private void cmdOK_Click(object sender, EventArgs e)
         {
             int kw, kh, fw, fh, sw, sh, spx, spy;
-            if (!readNumber(txtKeyWidth, label1, out kw) || !readNumber(txtKeyHeight, label1, out kh)
+            if (!readNumber(txtKomaWidth, label1, out kw) || !readNumber(txtKomaHeight, label1, out kh)
                 || !readNumber(txtfwidth, label2, out fw) || !readNumber(txtfheight, label2, out fh)
                 || !readNumber(txtswidth, label3, out sw) || !readNumber(txtsheight, label3, out sh)
                 || !readNumber(txtMarginX, label4, out spx) || !readNumber(txtMarginY, label4, out spy))
@@ -107,8 +107,8 @@ namespace EasyComicTool
                 return;
             }
 
-            AppSettings.KeyWidth = kw;
-            AppSettings.KeyHeight = kh;
+            AppSettings.KomaWidth = kw;
+            AppSettings.KomaHeight = kh;
             AppSettings.fwidth = fw;
             AppSettings.fheight = fh;
             AppSettings.swidth = sw;
@@ -129,8 +129,8 @@ namespace EasyComicTool
         private void InitializeComponent()
         {
             this.label1 = new Label();
-            this.txtKeyWidth = new TextBox();
-            this.txtKeyHeight = new TextBox();
+            this.txtKomaWidth = new TextBox();
+            this.txtKomaHeight = new TextBox();
             this.label2 = new Label();
             this.txtfwidth = new TextBox();
             this.txtfheight = new TextBox();
@@ -163,19 +163,19 @@ namespace EasyComicTool
             this.label1.TabIndex = 0;
             this.label1.Text = "コマのサイズ（幅・高さ）";
             // 
-            // txtKeyWidth
+            // txtKomaWidth
             // 
-            this.txtKeyWidth.Location = new Point(172, 12);
-            this.txtKeyWidth.Name = "txtKeyWidth";
-            this.txtKeyWidth.Size = new Size(56, 19);
-            this.txtKeyWidth.TabIndex = 1;
+            this.txtKomaWidth.Location = new Point(172, 12);
+            this.txtKomaWidth.Name = "txtKomaWidth";
+            this.txtKomaWidth.Size = new Size(56, 19);
+            this.txtKomaWidth.TabIndex = 1;
             // 
-            // txtKeyHeight
+            // txtKomaHeight
             // 
-            this.txtKeyHeight.Location = new Point(236, 12);
-            this.txtKeyHeight.Name = "txtKeyHeight";
-            this.txtKeyHeight.Size = new Size(56, 19);
-            this.txtKeyHeight.TabIndex = 2;
+            this.txtKomaHeight.Location = new Point(236, 12);
+            this.txtKomaHeight.Name = "txtKomaHeight";
+            this.txtKomaHeight.Size = new Size(56, 19);
+            this.txtKomaHeight.TabIndex = 2;
             // 
             // label2
             // 
@@ -359,8 +359,8 @@ namespace EasyComicTool
             this.CancelButton = this.cmdCancel;
             this.ClientSize = new Size(372, 279);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.txtKeyWidth);
-            this.Controls.Add(this.txtKeyHeight);
+            this.Controls.Add(this.txtKomaWidth);
+            this.Controls.Add(this.txtKomaHeight);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.txtfwidth);
             this.Controls.Add(this.txtfheight);

@@ -82,7 +82,7 @@ namespace EasyComicTool
 		{
 			ImagePictureBox newBox = new ImagePictureBox();
 
-            Size Size = new Size(AppSettings.KeyWidth, AppSettings.KeyHeight);
+            Size Size = new Size(AppSettings.KomaWidth, AppSettings.KomaHeight);
             newBox.Size = Size;
 
             newBox.AllowDrop = true;
@@ -508,8 +508,8 @@ namespace EasyComicTool
             xtw.WriteElementString("cheight", AppSettings.BoxHeight.ToString());
             xtw.WriteElementString("ctime", AppSettings.ctime.ToString());
             xtw.WriteElementString("ImageMode", AppSettings.iImageMode.ToString());
-            xtw.WriteElementString("kwidth", AppSettings.KeyWidth.ToString());
-            xtw.WriteElementString("kheight", AppSettings.KeyHeight.ToString());
+            xtw.WriteElementString("kwidth", AppSettings.KomaWidth.ToString());
+            xtw.WriteElementString("kheight", AppSettings.KomaHeight.ToString());
             xtw.WriteElementString("fwidth", AppSettings.fwidth.ToString());
             xtw.WriteElementString("fheight", AppSettings.fheight.ToString());
             xtw.WriteElementString("swidth", AppSettings.swidth.ToString());
@@ -582,10 +582,10 @@ namespace EasyComicTool
                             AppSettings.iImageMode = int.Parse(xtr.ReadString());
                             break;
                         case "kwidth":
-                            AppSettings.KeyWidth = int.Parse(xtr.ReadString());
+                            AppSettings.KomaWidth = int.Parse(xtr.ReadString());
                             break;
                         case "kheight":
-                            AppSettings.KeyHeight = int.Parse(xtr.ReadString());
+                            AppSettings.KomaHeight = int.Parse(xtr.ReadString());
                             break;
                         case "fwidth":
                             AppSettings.fwidth = int.Parse(xtr.ReadString());
@@ -650,8 +650,8 @@ namespace EasyComicTool
                 AppSettings.BoxHeight = 200;
                 AppSettings.ctime = 500;
                 AppSettings.iImageMode = 0;
-                AppSettings.KeyWidth = 200;
-                AppSettings.KeyHeight = 200;
+                AppSettings.KomaWidth = 200;
+                AppSettings.KomaHeight = 200;
                 AppSettings.fwidth = 80;
                 AppSettings.fheight = 150;
                 AppSettings.swidth = 50;

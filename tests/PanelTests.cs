@@ -26,8 +26,8 @@ namespace EasyComicTool.Tests
         {
             program.Run(() =>
             {
-                AppSettings.KeyWidth = 180;
-                AppSettings.KeyHeight = 160;
+                AppSettings.KomaWidth = 180;
+                AppSettings.KomaHeight = 160;
                 ImagePictureBox box = Steps.Panel(20, 40);
                 Assert.Equal(new Size(180, 160), box.Size);
 
@@ -53,8 +53,8 @@ namespace EasyComicTool.Tests
         {
             program.Run(() =>
             {
-                AppSettings.KeyWidth = 200;
-                AppSettings.KeyHeight = 200;
+                AppSettings.KomaWidth = 200;
+                AppSettings.KomaHeight = 200;
                 ImagePictureBox box = Steps.Panel(20, 40);
                 Steps.Drop(box, Steps.Image("pan", 100, 100, Color.Blue, Color.Blue));
 
@@ -74,8 +74,8 @@ namespace EasyComicTool.Tests
         {
             program.Run(() =>
             {
-                AppSettings.KeyWidth = 200;
-                AppSettings.KeyHeight = 200;
+                AppSettings.KomaWidth = 200;
+                AppSettings.KomaHeight = 200;
                 ImagePictureBox box = Steps.Panel(20, 40);
                 Steps.Drag(box, 100, 100, 110, 105, false);
                 Assert.Equal(new Point(30, 45), box.Location);

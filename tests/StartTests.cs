@@ -27,7 +27,7 @@ namespace EasyComicTool.Tests
                     Assert.Equal(new Size(650, 500), AppSettings.mainForm.Size);
                     AppSettings.mainForm.Location = new Point(120, 80);
                     AppSettings.mainForm.Size = new Size(700, 450);
-                    AppSettings.KeyWidth = 321;
+                    AppSettings.KomaWidth = 321;
                 });
             }
             Assert.Contains("<kwidth>321</kwidth>", File.ReadAllText(dat));
@@ -38,7 +38,7 @@ namespace EasyComicTool.Tests
                 {
                     Assert.Equal(new Point(120, 80), AppSettings.mainForm.Location);
                     Assert.Equal(new Size(700, 450), AppSettings.mainForm.Size);
-                    Assert.Equal(321, AppSettings.KeyWidth);
+                    Assert.Equal(321, AppSettings.KomaWidth);
                 });
             }
         }

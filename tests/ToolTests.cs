@@ -24,12 +24,12 @@ namespace EasyComicTool.Tests
             {
                 ProgramHost.Answer<ConfigForm>(f =>
                 {
-                    ProgramHost.Field<TextBox>(f, "txtKeyWidth").Text = "150";
-                    ProgramHost.Field<TextBox>(f, "txtKeyHeight").Text = "";
+                    ProgramHost.Field<TextBox>(f, "txtKomaWidth").Text = "150";
+                    ProgramHost.Field<TextBox>(f, "txtKomaHeight").Text = "";
                     ProgramHost.AnswerMessages(1);
                     ProgramHost.Field<Button>(f, "cmdOK").PerformClick();
                     Assert.True(f.Visible);
-                    ProgramHost.Field<TextBox>(f, "txtKeyHeight").Text = "130";
+                    ProgramHost.Field<TextBox>(f, "txtKomaHeight").Text = "130";
                     ProgramHost.Field<TextBox>(f, "txtfwidth").Text = "70";
                     ProgramHost.Field<TextBox>(f, "txtsheight").Text = "90";
                     ProgramHost.Field<RadioButton>(f, "radJpg").Checked = true;
