@@ -16,7 +16,7 @@ namespace EasyComicTool
 		public static string strSerifu = "";
 		
 		/// <summary>
-		/// The two strings and the two ints are separate fields, and nothing shown keeps a string
+		/// The two strings and the two ints are separate fields, and nothing keeps a string
 		/// in step with its int, so each must be set on its own.
 		/// </summary>
 		public static string astart;
@@ -92,19 +92,19 @@ namespace EasyComicTool
 		/// </summary>
 		public static int KomaHeight;
 		/// <summary>
-		/// 編集領域幅
+		/// フキダシの幅
 		/// </summary>
 		public static int fwidth;
 		/// <summary>
-		/// 編集領域高さ
+		/// フキダシの高さ
 		/// </summary>
 		public static int fheight;
 		/// <summary>
-		/// スクロールバー領域幅
+		/// 台詞の幅
 		/// </summary>
 		public static int swidth;
 		/// <summary>
-		/// スクロールバー領域高さ
+		/// 台詞の高さ
 		/// </summary>
 		public static int sheight;
 		/// <summary>
@@ -132,24 +132,24 @@ namespace EasyComicTool
 		/// </summary>
 		public static int SerifuMarginY = 10;
 		/// <summary>
-		/// 吹き出し	仲介者
+		/// 台詞のフォント　仲介者
 		/// </summary>
 		public static System.Drawing.Font font;
 		/// <summary>
-		/// 吹き出し	仲介者
+		/// 台詞の色　仲介者
 		/// </summary>
 		public static System.Drawing.Color color;
 		
 		public static string fontname;
 		
 		/// <summary>
-		/// Holds only the size; the shown code never builds the font field from fontname and
+		/// Holds only the size; nothing builds the font field from fontname and
 		/// fontsize, so setting these two alone leaves font as it was.
 		/// </summary>
 		public static float fontsize;
 		
 		/// <summary>
-		/// 吹き出しクリア時の月線設定　仲介者
+		/// 台詞の縁取りモード　仲介者
 		/// </summary>
 		public static int iFuchiMode=0;
 		/// <summary>

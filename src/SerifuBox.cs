@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace EasyComicTool
 {
     /// <summary>
-    /// 吹き出しボックスクラス
+    /// 台詞ボックスクラス
     /// </summary>
     public class SerifuBox : PictureBox
     {
