@@ -524,10 +524,10 @@ namespace EasyComicTool
 			}
 		}
 		/// <summary>
-		/// The X key and this method refit the image to the frame height. The menu's z-order item
-		/// calls BringToFront instead.
+		/// The X key refits the image to the frame height. The menu's z-order item and the Z key
+		/// call BringToFront.
 		/// </summary>
-		private	void z_order()
+		private	void default_height()
 		{
 			this.default_size();
 		}
@@ -545,7 +545,7 @@ namespace EasyComicTool
 				return;
 			}
 			if (e.KeyCode.Equals( Keys.X)){
-				this.z_order();
+				this.default_height();
 				return;
 			}
 			if (e.KeyCode.Equals( Keys.C)){
