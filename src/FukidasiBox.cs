@@ -107,28 +107,28 @@ namespace EasyComicTool {
                     // iSizeMode 1 marks a resize grabbed within 15 px of an edge; iWidthMode and
                     // iHeightMode are 1 for the right or bottom edge and 2 for the left or top
                     // edge.
-                    this.Width = (this.Width + (Int32)(e.X - point.X));
+                    this.Width = (this.Width + (e.X - point.X));
                 }
                 if ((iHeightMode == 1)) {
                     this.Height = (this.Height 
-                                + (Int32)(e.Y - point.Y));
+                                + (e.Y - point.Y));
                 }
                 // For the left edge, the box moves by the drag and widens by the opposite amount,
                 // so the right edge stays put. Dragging left by 10 px moves Location.X back 10 and
                 // adds 10 to Width.
                 if ((iWidthMode == 2)) {
-                    Point w = new Point((int)this.Location.X, (int)this.Location.Y);
-                    w.X = (w.X - (Int32)((point.X - e.X)));
-                    this.Location = (Point)w;
+                    Point p = new Point(this.Location.X, this.Location.Y);
+                    p.X = (p.X - (point.X - e.X));
+                    this.Location = p;
                     this.Width = (this.Width 
-                                + (Int32)((point.X - e.X)));
+                                + (point.X - e.X));
                 }
                 if ((iHeightMode == 2)) {
-                    Point y = new Point((int)this.Location.X, (int)this.Location.Y);
-                    y.Y = (y.Y - (Int32)((point.Y - e.Y)));
-                    this.Location = (Point)y;
+                    Point p = new Point(this.Location.X, this.Location.Y);
+                    p.Y = (p.Y - (point.Y - e.Y));
+                    this.Location = p;
                     this.Height = (this.Height 
-                                + (Int32)((point.Y - e.Y)));
+                                + (point.Y - e.Y));
                 }
                 // For the right or bottom edge the grab point travels with the edge, so the anchor
                 // moves and each move adds just the new offset. A left or top edge moves the box
@@ -138,8 +138,8 @@ namespace EasyComicTool {
             }
             else {
                 if (this.isDraggable == true) {
-                    this.Left = (this.Left + (Int32)(e.X - point.X));
-                    this.Top = (this.Top + (Int32)(e.Y - point.Y));
+                    this.Left = (this.Left + (e.X - point.X));
+                    this.Top = (this.Top + (e.Y - point.Y));
                 }
             }
             // After a right or bottom edge resize, the dotted focus frame is drawn again at the
