@@ -82,8 +82,7 @@ namespace EasyComicTool
 		{
 			ImagePictureBox newBox = new ImagePictureBox();
 
-            Size Size = new Size(AppSettings.KomaWidth, AppSettings.KomaHeight);
-            newBox.Size = Size;
+            newBox.Size = new Size(AppSettings.KomaWidth, AppSettings.KomaHeight);
 
             newBox.AllowDrop = true;
             this.Controls.Add(newBox);
@@ -232,8 +231,7 @@ namespace EasyComicTool
 
             FukidasiBox newBox = new FukidasiBox();
 
-            Size Size = new Size(AppSettings.fwidth, AppSettings.fheight);
-            newBox.Size = Size;
+            newBox.Size = new Size(AppSettings.fwidth, AppSettings.fheight);
 
             newBox.AllowDrop = true;
             // The box is added to the form first and then reparented into the selected panel.
@@ -260,8 +258,7 @@ namespace EasyComicTool
             // Same as the balloon item, but with a white background.
             FukidasiBox newBox = new FukidasiBox();
 
-            Size Size = new Size(AppSettings.fwidth, AppSettings.fheight);
-            newBox.Size = Size;
+            newBox.Size = new Size(AppSettings.fwidth, AppSettings.fheight);
 
             newBox.AllowDrop = true;
             this.Controls.Add(newBox);
@@ -285,8 +282,7 @@ namespace EasyComicTool
 
             SerifuBox serifuBox = new SerifuBox();
 
-            Size Size = new Size(AppSettings.swidth, AppSettings.sheight);
-            serifuBox.Size = Size;
+            serifuBox.Size = new Size(AppSettings.swidth, AppSettings.sheight);
 
             serifuBox.AllowDrop = true;
             serifuBox.BackColor = Color.White;
@@ -311,8 +307,7 @@ namespace EasyComicTool
 
             SerifuBox serifuBox = new SerifuBox();
 
-            Size Size = new Size(AppSettings.swidth, AppSettings.sheight);
-            serifuBox.Size = Size;
+            serifuBox.Size = new Size(AppSettings.swidth, AppSettings.sheight);
 
             serifuBox.AllowDrop = true;
             this.Controls.Add(serifuBox);
@@ -339,8 +334,7 @@ namespace EasyComicTool
 
             SerifuBox serifuBox = new SerifuBox();
 
-            Size Size = new Size(AppSettings.swidth, AppSettings.sheight);
-            serifuBox.Size = Size;
+            serifuBox.Size = new Size(AppSettings.swidth, AppSettings.sheight);
 
             serifuBox.AllowDrop = true;
             serifuBox.BackColor = Color.White;
@@ -366,8 +360,7 @@ namespace EasyComicTool
 
             SerifuBox serifuBox = new SerifuBox();
 
-            Size Size = new Size(AppSettings.swidth, AppSettings.sheight);
-            serifuBox.Size = Size;
+            serifuBox.Size = new Size(AppSettings.swidth, AppSettings.sheight);
 
             serifuBox.AllowDrop = true;
             this.Controls.Add(serifuBox);
@@ -394,8 +387,7 @@ namespace EasyComicTool
 
             SerifuBox serifuBox = new SerifuBox();
 
-            Size Size = new Size(AppSettings.swidth, AppSettings.sheight);
-            serifuBox.Size = Size;
+            serifuBox.Size = new Size(AppSettings.swidth, AppSettings.sheight);
 
             serifuBox.AllowDrop = true;
             this.Controls.Add(serifuBox);
@@ -420,8 +412,7 @@ namespace EasyComicTool
 
             SerifuBox serifuBox = new SerifuBox();
 
-            Size Size = new Size(AppSettings.swidth, AppSettings.sheight);
-            serifuBox.Size = Size;
+            serifuBox.Size = new Size(AppSettings.swidth, AppSettings.sheight);
 
             serifuBox.AllowDrop = true;
             this.Controls.Add(serifuBox);
@@ -439,8 +430,7 @@ namespace EasyComicTool
             // any panel.
             SerifuBox serifuBox = new SerifuBox();
 
-            Size Size = new Size(AppSettings.swidth, AppSettings.sheight);
-            serifuBox.Size = Size;
+            serifuBox.Size = new Size(AppSettings.swidth, AppSettings.sheight);
 
             serifuBox.AllowDrop = true;
             this.Controls.Add(serifuBox);
@@ -453,8 +443,7 @@ namespace EasyComicTool
 
             SerifuBox serifuBox = new SerifuBox();
 
-            Size Size = new Size(AppSettings.swidth, AppSettings.sheight);
-            serifuBox.Size = Size;
+            serifuBox.Size = new Size(AppSettings.swidth, AppSettings.sheight);
 
             serifuBox.AllowDrop = true;
             this.Controls.Add(serifuBox);
@@ -469,13 +458,8 @@ namespace EasyComicTool
         /// </summary>
         private void PosFunc()
         {
-            Point Location = new Point(); Size Size = new Size();
-
-            Location.X = iX; Location.Y = iY;
-            Size.Width = iWidth; Size.Height = iHeight;
-
-            this.Location = Location;
-            this.Size = Size;
+            this.Location = new Point(iX, iY);
+            this.Size = new Size(iWidth, iHeight);
         }
 
         /// <summary>
