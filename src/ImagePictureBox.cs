@@ -455,17 +455,17 @@ namespace EasyComicTool
 				}catch{}
 				string fdate;
 				System.DateTime mDate = System.DateTime.Now;
-				int iTime  = mDate.Hour;
+				int iHour  = mDate.Hour;
 				int iMin   = mDate.Minute;
 				int iSec   = mDate.Second;
 
-				string sTime  = iTime.ToString("00");
+				string sHour  = iHour.ToString("00");
 				string sMin   = iMin.ToString("00");
 				string sSec   = iSec.ToString("00");
 				
 				// The file name is HHmmss only, so two images created in the same second share a
 				// path, and the later save writes over the earlier one.
-				fdate = sTime + sMin + sSec;
+				fdate = sHour + sMin + sSec;
 
 				System.Drawing.Rectangle	r = this.ClientRectangle;
 

@@ -991,9 +991,9 @@ namespace EasyComicTool
             // Once iastart has passed iaend, ticks do nothing.
             if (AppSettings.iastart <= AppSettings.iaend)
             {
-                String retu = AppSettings.iastart.ToString("000000");
+                String frame = AppSettings.iastart.ToString("000000");
                 String tempdir = Path.Combine(AppSettings.curdir, "temp");
-                String fname = Path.Combine(tempdir, retu + ".png");
+                String fname = Path.Combine(tempdir, frame + ".png");
 
                 AppSettings.pParent.changeFile(fname); Application.DoEvents();
 
